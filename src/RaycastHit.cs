@@ -73,7 +73,8 @@ public class raycasthit : MonoBehaviour{
 
     void dropfloatingobj()
     {
-        
+        floatingObj[0].SetActive(false);
+        floatingObj[1].SetActive(true);
     }
     // Update is called once per frame
     void Update()

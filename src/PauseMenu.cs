@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class PauseMenu : MonoBehaviour
+{
+    public void MenuOff()
+    {
+        gameObject.SetActive(false);
+        Time.timeScale = 1f;
+    }
+}
