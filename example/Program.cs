@@ -25,6 +25,7 @@ public static class Play
                 Look(target);
                 break;
             case "goto" when target != null:
+                // A walk: the player faces it for a frame from where it stands, then stands 2 units before it.
                 Look(target);
                 Engine.Frame();
                 Level.player.transform.position = target.transform.position - Vector3.forward * 2;
