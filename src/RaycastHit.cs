@@ -39,16 +39,16 @@ public class raycasthit : MonoBehaviour{
         
         for (int i = 0; i < Door.Length; i++)
         {
-            if (PlayerPrefs.GetInt(Door[i].gameObject.tag) == 1)
+            if (PlayerPrefs.GetInt(Door[i].tag) == 1)
             {
                 if (i > 7)
                 {
-                    Door[i].gameObject.SetActive(false);
+                    Door[i].SetActive(false);
                 }
 
                 if (i < 8)
                 {
-                    Door[i].gameObject.transform.GetComponent<Animator>().SetBool("dooropen", true);
+                    Door[i].GetComponent<Animator>().SetBool("dooropen", true);
                 }
             }
         }
@@ -97,19 +97,19 @@ public class raycasthit : MonoBehaviour{
 
                     if (handcheck)
                     {
-                        if (!hit.collider.gameObject.transform.GetComponent<Animator>().GetBool("dooropen"))
+                        if (!hit.collider.gameObject.GetComponent<Animator>().GetBool("dooropen"))
                         {
-                            hit.collider.gameObject.transform.GetComponent<Animator>().SetBool("dooropen", true);
-                            hit.collider.gameObject.transform.GetComponent<AudioSource>().enabled = false;
-                            hit.collider.gameObject.transform.GetComponent<AudioSource>().enabled = true;
+                            hit.collider.gameObject.GetComponent<Animator>().SetBool("dooropen", true);
+                            hit.collider.gameObject.GetComponent<AudioSource>().enabled = false;
+                            hit.collider.gameObject.GetComponent<AudioSource>().enabled = true;
                             PlayerPrefs.SetInt("door0",1);
                             
                         }
                         else
                         {
-                            hit.collider.gameObject.transform.GetComponent<AudioSource>().enabled = false;
-                            hit.collider.gameObject.transform.GetComponent<AudioSource>().enabled = true;
-                            hit.collider.gameObject.transform.GetComponent<Animator>().SetBool("dooropen", false);
+                            hit.collider.gameObject.GetComponent<AudioSource>().enabled = false;
+                            hit.collider.gameObject.GetComponent<AudioSource>().enabled = true;
+                            hit.collider.gameObject.GetComponent<Animator>().SetBool("dooropen", false);
                         }
                         handcheck = false;
                     }

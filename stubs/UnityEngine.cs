@@ -68,7 +68,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get; }
-        public GameObject gameObject => this;
         public bool activeSelf { get; private set; } = true;
         internal IEnumerable<MonoBehaviour> scripts => components.OfType<MonoBehaviour>();
 
