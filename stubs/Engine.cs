@@ -80,9 +80,3 @@ namespace UnityEngine.SceneManagement
         }
     }
 }
-
-namespace UnityEngine.Advertisements
-{
-    // Stands in for Unity Ads: a script has the using line, but nothing calls ads.
-    public static class Advertisement { }
-}
