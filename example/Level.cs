@@ -46,18 +46,18 @@ public static class Level
         game.floatingObj = new[] { Hidden("floating"), Hidden("fallen") };
         game.thundersound = Hidden("thundersound");
         game.jasonroomopensound = Hidden("jasonroomopensound");
-        for (int i = 0; i < 14; i++)
+        for (int i = 0; i < doors.Length; i++)
         {
             doors[i] = Solid("door" + i, i * 5 - 65);
             doors[i].AddComponent<Animator>();
             doors[i].AddComponent<AudioSource>();
         }
         game.Door = new[] { 1, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13 }.Select(i => doors[i]).ToArray();
-        game.keysimage = new GameObject[12];
-        for (int i = 0; i < 12; i++)
+        game.keysimage = new GameObject[held.Length];
+        for (int i = 0; i < held.Length; i++)
         {
             string key = i == 0 ? "Key" : "Key" + (i + 1);
-            Solid(key, (i + 14) * 5 - 65);
+            Solid(key, (i + doors.Length) * 5 - 65);
             held[i] = Hidden(key);
             typeof(raycasthit).GetField(key).SetValue(game, held[i]);
             game.keysimage[i] = Hidden(key);
